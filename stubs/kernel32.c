@@ -17,7 +17,7 @@ static int ansi(int64_t bits, int base)
 
 int SetConsoleTextAttribute(intptr_t handle, int64_t attributes)
 {
-    if (handle < 0 || !isatty((int)handle))
+    if (!isatty((int)handle))
     {
         return 0;
     }
