@@ -10,7 +10,7 @@ namespace Rockabilly.Common.ConsoleColorSystem
 
         private static IntPtr STDOUT_HANDLE;
         [DllImport("kernel32.dll", SetLastError = true)]
-        private static extern bool SetConsoleTextAttribute(IntPtr hConsoleOutput, System.Int64 wAttributes);
+        private static extern bool SetConsoleTextAttribute(IntPtr hConsoleOutput, System.UInt16 wAttributes);
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern IntPtr GetStdHandle(int nStdHandle);
 
@@ -28,7 +28,7 @@ namespace Rockabilly.Common.ConsoleColorSystem
         /// </summary>
         public static bool SetColor(long thisColor)
         {
-            return SetConsoleTextAttribute(STDOUT_HANDLE, thisColor);
+            return SetConsoleTextAttribute(STDOUT_HANDLE, (ushort)thisColor);
         }
         /// <summary>
         /// Same call under the British spelling.

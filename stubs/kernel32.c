@@ -10,12 +10,12 @@ intptr_t GetStdHandle(int nStdHandle)
 }
 
 /* Maps the Windows bits blue 1, green 2, red 4 to ANSI's red 1, green 2, blue 4; bright 8 adds 60. */
-static int ansi(int64_t bits, int base)
+static int ansi(int bits, int base)
 {
     return base + (bits & 8 ? 60 : 0) + (bits & 4 ? 1 : 0) + (bits & 2) + (bits & 1 ? 4 : 0);
 }
 
-int SetConsoleTextAttribute(intptr_t handle, int64_t attributes)
+int SetConsoleTextAttribute(intptr_t handle, uint16_t attributes)
 {
     if (!isatty((int)handle))
     {
