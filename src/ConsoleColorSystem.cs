@@ -10,7 +10,7 @@ namespace Rockabilly.Common.ConsoleColorSystem
 
         private static IntPtr STDOUT_HANDLE;
         [DllImport("kernel32.dll", SetLastError = true)]
-        private static extern bool SetConsoleTextAttribute(IntPtr hConsoleOutput, System.UInt16 wAttributes);
+        private static extern bool SetConsoleTextAttribute(IntPtr hConsoleOutput, ushort wAttributes);
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern IntPtr GetStdHandle(int nStdHandle);
 
